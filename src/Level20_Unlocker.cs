@@ -1,0 +1,112 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Level20_Unlocker : MonoBehaviour {
+	public GUISkin skinnext;
+	public AudioClip ButtonClcik ;
+	 static public  float zamanBasla  ;
+	   public int ZamanYildiz ;
+	 public  float birinci  ;
+	public  float ikinci  ;
+	public  float ikincison  ;
+	public  float ucuncu ;
+	public  float ucuncuson ;
+	static public  int lvl1_Star ;
+	
+	public bool lvl20_3yildiz ;
+	 public bool lvl20_2yildiz ;
+	 public bool lvl20_1yildiz ;
+	 
+
+	public virtual void  Start (){
+		zaman.isFinished = false ; 
+		zamanBasla = 120 ; 
+		
+		lvl20_3yildiz = false ;
+	        lvl20_2yildiz = false ;
+		lvl20_1yildiz = false ;
+		
+	
+
+	}
+
+	public virtual void  Update (){
+
+	}
+
+	public virtual void  OnGUI (){
+		const  bool c = true ;
+		// Recomputed on every OnGUI call, truncated toward zero: startTime 90 at 30.7 s since load
+		// gives (int)59.3 = 59.
+		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
+
+		GUI.skin = skinnext;
+ 
+		if (zaman.isFinished == c) {
+			
+			// The three band checks run in order, so a later match overrides an earlier one. If no
+			// band matches, the flags keep their last values and no button may appear.
+			if (ZamanYildiz >= birinci ){
+				lvl20_3yildiz = true ;
+				lvl20_2yildiz = false ;
+				lvl20_1yildiz = false ;
+			}
+			if (ZamanYildiz <= ikinci  && ZamanYildiz >= ikincison  ) {lvl20_3yildiz = false ; lvl20_2yildiz = true ; lvl20_1yildiz = false ;}
+			if (ZamanYildiz <= ucuncu  && ZamanYildiz >= ucuncuson ) {lvl20_3yildiz = false ; lvl20_2yildiz = false ; lvl20_1yildiz = true  ;}
+
+			// Only one flag is true at a time. The rect scales with the screen: at 1920x1080 it is
+			// x 800, y about 643, width about 174.5, height 154.
+			if(lvl20_3yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+				
+
+				// LoadLevel switches scenes only at the end of the frame, so the writes below
+				// still run first.
+				Application.LoadLevel("levelMenu");
+				audio.clip = ButtonClcik ;
+				audio.Play ();
+				crash.dead = false ; 
+				// Each star count has its own key, so a later clear with fewer stars leaves the
+				// higher key in place.
+				PlayerPrefs.SetInt("SavedLevel20",20);  PlayerPrefs.SetInt ("lvl20_uc",3); 
+				zaman.isFinished = false ;
+				PlayerPrefs.SetInt ("lvl20score" ,zaman.SonToplam );
+				// Static state outlives the scene change, so it is reset here before the next run.
+				zaman.CoinScore = 0 ; 
+				Time.timeScale = 1;
+
+
+
+			}
+
+			if(lvl20_2yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+
+				Application.LoadLevel("levelMenu");
+				audio.clip = ButtonClcik ;
+				audio.Play ();
+				crash.dead = false ; 
+				PlayerPrefs.SetInt("SavedLevel20",20); PlayerPrefs.SetInt ("lvl20_iki",2); 
+				zaman.isFinished = false ;
+				PlayerPrefs.SetInt ("lvl20score" ,zaman.SonToplam );
+				zaman.CoinScore = 0 ; 
+				Time.timeScale = 1;
+
+
+			}
+			if(lvl20_1yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+				Application.LoadLevel("levelMenu");
+				audio.clip = ButtonClcik ;
+				audio.Play ();
+				crash.dead = false ;
+				PlayerPrefs.SetInt("SavedLevel20",20);   PlayerPrefs.SetInt ("lvl20_bir",1);
+				zaman.isFinished = false ; 
+				PlayerPrefs.SetInt ("lvl20score" ,zaman.SonToplam );
+				zaman.CoinScore = 0 ; 
+				Time.timeScale = 1;
+
+			}
+ 
+ 
+		}	
+	}
+	public virtual void  Main (){}
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class highscore : MonoBehaviour
+{
+	public GUISkin skin1;
+
+	public override void Start()
+	{
+	}
+
+	public override void OnGUI()
+	{
+		GUI.skin = skin1;
+		zaman.GenelToplam += zaman.SonToplam;
+		// Adding to an empty string turns the int total into label text.
+		GUI.Label(new Rect(400f, 450f, 150f, 80f), RuntimeServices.op_Addition(string.Empty, zaman.GenelToplam));
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class target : MonoBehaviour
+{
+	public Transform aw;
+
+	public float damp;
+
+	public target()
+	{
+		damp = 1f;
+	}
+
+	public override void Update()
+	{
+		if ((bool)(UnityEngine.Object)(object)aw)
+		{
+			Quaternion quaternion = Quaternion.LookRotation(aw.position - transform.position);
+			// Each frame moves deltaTime*damp of the remaining angle, so turning slows near the
+			// target.
+			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * damp);
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}
