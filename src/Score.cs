@@ -35,34 +35,34 @@ public class Score : MonoBehaviour
 
 	public int Level15;
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
 	/// <summary>
-	/// Loads the saved score of each level from keys scorelvl1 to scorelvl15. A level with no saved
+	/// Loads the saved score of each level from keys lvl1score to lvl15score. A level with no saved
 	/// score reads as 0. The loaded values replace any set in the Inspector.
 	/// </summary>
-	public override void Main()
+	public virtual void Main()
 	{
-		Level1 = PlayerPrefs.GetInt("scorelvl1");
-		Level2 = PlayerPrefs.GetInt("scorelvl2");
-		Level3 = PlayerPrefs.GetInt("scorelvl3");
-		Level4 = PlayerPrefs.GetInt("scorelvl4");
-		Level5 = PlayerPrefs.GetInt("scorelvl5");
-		Level6 = PlayerPrefs.GetInt("scorelvl6");
-		Level7 = PlayerPrefs.GetInt("scorelvl7");
-		Level8 = PlayerPrefs.GetInt("scorelvl8");
-		Level9 = PlayerPrefs.GetInt("scorelvl9");
-		Level10 = PlayerPrefs.GetInt("scorelvl10");
-		Level11 = PlayerPrefs.GetInt("scorelvl11");
-		Level12 = PlayerPrefs.GetInt("scorelvl12");
-		Level13 = PlayerPrefs.GetInt("scorelvl13");
-		Level14 = PlayerPrefs.GetInt("scorelvl14");
-		Level15 = PlayerPrefs.GetInt("scorelvl15");
+		Level1 = PlayerPrefs.GetInt("lvl1score");
+		Level2 = PlayerPrefs.GetInt("lvl2score");
+		Level3 = PlayerPrefs.GetInt("lvl3score");
+		Level4 = PlayerPrefs.GetInt("lvl4score");
+		Level5 = PlayerPrefs.GetInt("lvl5score");
+		Level6 = PlayerPrefs.GetInt("lvl6score");
+		Level7 = PlayerPrefs.GetInt("lvl7score");
+		Level8 = PlayerPrefs.GetInt("lvl8score");
+		Level9 = PlayerPrefs.GetInt("lvl9score");
+		Level10 = PlayerPrefs.GetInt("lvl10score");
+		Level11 = PlayerPrefs.GetInt("lvl11score");
+		Level12 = PlayerPrefs.GetInt("lvl12score");
+		Level13 = PlayerPrefs.GetInt("lvl13score");
+		Level14 = PlayerPrefs.GetInt("lvl14score");
+		Level15 = PlayerPrefs.GetInt("lvl15score");
 	}
 }

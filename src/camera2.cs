@@ -19,14 +19,14 @@ public class camera2 : MonoBehaviour
 		toggleBool = true;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		// This matches toggleBool starting true, which means the rear camera is active.
 		rearCam.camera.enabled = true;
 		driverCamera.camera.enabled = false;
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		bool flag = true;
 		GUI.skin = custom1Skin;
@@ -52,11 +52,11 @@ public class camera2 : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

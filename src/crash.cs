@@ -84,11 +84,10 @@ public class crash : MonoBehaviour
 			GUI.skin = MenuIcon;
 			if (GUI.Button(new Rect(Screen.width/4 , Screen.height / 1.68F  , Screen.width - Screen.width / 1.1F   , Screen.height / 7) ,  ""))	
 			{
-				// Menu and exit change scene but leave dead true; the next scene with this script
-				// shows the crash screen again unless something else clears it.
-				Application.LoadLevel("LevelMenu");
+				Application.LoadLevel("levelMenu");
 				audio.clip= ButtonClcik;
 				audio.Play();
+				dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1;
 				
@@ -99,6 +98,7 @@ public class crash : MonoBehaviour
 				Application.LoadLevel("menupu3");
 				audio.clip= ButtonClcik;
 				audio.Play();
+				dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1;
 				

@@ -6,15 +6,15 @@ public class deneme : MonoBehaviour
 {
 	public GUISkin test;
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		GUI.skin = test;
 		// The button is about 9% of the screen wide: 174.5 pixels at a width of 1920.
@@ -24,7 +24,7 @@ public class deneme : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

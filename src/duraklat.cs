@@ -86,9 +86,7 @@ public class duraklat : MonoBehaviour
 			{
 				Time.timeScale = 1;
 				Pause = false;
-				// Targets "LevelMenu" while the main menu loads "levelMenu"; scene names are
-				// matched as typed.
-				Application.LoadLevel("LevelMenu");
+				Application.LoadLevel("levelMenu");
 				PauseMenuBackGround.active = false;
 				crash.dead = false;
 				PauseDeisgn.active = false;

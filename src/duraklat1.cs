@@ -65,13 +65,14 @@ if (Pause == true)
 		}
 		
 		GUI.skin = Restart;
-		// Restart leaves static crash and coin values as they were, unlike the other pause script.
 		if(GUI.Button(new Rect(Screen.width/2.52F , Screen.height / 2.4F , Screen.width - Screen.width / 1.3F   , Screen.height / 9) ,  "")	)
 		{
 			Time.timeScale = 1;
 			Application.LoadLevel(Application.loadedLevel);
 			Pause = false;
 			PauseMenuBackGround.active = false;
+			crash.dead = false;
+			zaman.CoinScore = 0;
 		}
 		
 		
@@ -82,6 +83,7 @@ if (Pause == true)
 			Pause = false;
 			Application.LoadLevel("menupu3");
 			PauseMenuBackGround.active = false;
+			crash.dead = false;
 		}
 		
 	}

@@ -43,11 +43,11 @@ public class finalmenu : MonoBehaviour
 		gamelink = "http://www.games-portal.example/kafatopudunyakupasi.htm";
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		GUI.skin = finalmenu1;
 		GUI.Box(new Rect(300f, 200f, 250f, 200f), string.Empty);
@@ -62,11 +62,11 @@ public class finalmenu : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

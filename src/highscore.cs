@@ -7,11 +7,11 @@ public class highscore : MonoBehaviour
 {
 	public GUISkin skin1;
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		GUI.skin = skin1;
 		zaman.GenelToplam += zaman.SonToplam;
@@ -19,7 +19,7 @@ public class highscore : MonoBehaviour
 		GUI.Label(new Rect(400f, 450f, 150f, 80f), RuntimeServices.op_Addition(string.Empty, zaman.GenelToplam));
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

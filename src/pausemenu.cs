@@ -48,6 +48,7 @@ public class pausemenu : MonoBehaviour {
 					// Cleared before reloading so the reloaded scene does not start in the dead
 					// state.
 					crash.dead=false;
+					zaman.CoinScore=0;
 					Application.LoadLevel(Application.loadedLevel);
 					Pause = false;
 
@@ -61,6 +62,7 @@ public class pausemenu : MonoBehaviour {
 					// frozen.
 					Time.timeScale = 1;
 					Pause = false;
+					crash.dead=false;
 					Application.LoadLevel("menupu3");
 			
 				}

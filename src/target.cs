@@ -13,7 +13,7 @@ public class target : MonoBehaviour
 		damp = 1f;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if ((bool)(UnityEngine.Object)(object)aw)
 		{
@@ -24,7 +24,7 @@ public class target : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
