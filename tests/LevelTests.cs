@@ -49,16 +49,22 @@ public class LevelTests : Game
 		Assert.Equal(Text("FinalZaman"), Text("TimeString"));
 	}
 
+	/// <summary>Each run starts from an earlier one that ended with the car in the bay's trigger.</summary>
 	[Theory]
-	[InlineData(false, 4)]
-	[InlineData(true, 3)]
-	public void CarOutsideTheTriggerOrWithAWheelOffTheBayNeverFinishes(bool inTrigger, int wheelsOnPark)
+	[InlineData(false, false, 4)]
+	[InlineData(true, true, 4)]
+	[InlineData(true, false, 3)]
+	public void CarOutsideTheTriggerOrWithAWheelOffTheBayNeverFinishes(bool enters, bool leaves, int wheelsOnPark)
 	{
+		Load("level1new");
+		Scenes.Bay.gameObject.SendMessage("OnTriggerEnter", Scenes.Car);
 		Load("level1new");
 		for (int i = 0; i < 4; i++)
 			Scenes.Wheels[i].ground = i < wheelsOnPark ? Scenes.Park : new GameObject("road").AddComponent<Collider>();
-		if (inTrigger)
+		if (enters)
 			Scenes.Bay.gameObject.SendMessage("OnTriggerEnter", Scenes.Car);
+		if (leaves)
+			Scenes.Bay.gameObject.SendMessage("OnTriggerExit", Scenes.Car);
 		PlayerLoop.Frames(80);
 
 		Assert.False(zaman.isFinished);
