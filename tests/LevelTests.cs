@@ -135,23 +135,16 @@ public class LevelTests : Game
 	}
 
 	[Fact]
-	public void CarTakesTheCoin()
-	{
-		Load("level1new");
-		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
-
-		Assert.Equal(100, zaman.CoinScore);
-		Assert.False(Scenes.Coin);
-	}
-
-	[Fact]
-	public void CoinIgnoresAnythingNotTaggedCar()
+	public void CoinGoesToTheCarAndToNothingElse()
 	{
 		Load("level1new");
 		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Park);
-
 		Assert.Equal(0, zaman.CoinScore);
 		Assert.True(Scenes.Coin);
+
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
+		Assert.Equal(100, zaman.CoinScore);
+		Assert.False(Scenes.Coin);
 	}
 
 	[Fact]

@@ -25,17 +25,21 @@ public class PauseTests : Game
 		Assert.True(Shown("PauseMenuBackGround"));
 	}
 
-	[Fact]
-	public void PauseMenuResumesRestartsAndExits()
+	static void PauseAndResume()
 	{
-		LoadPausable<duraklat>();
-		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Pause();
 		Scenes.Click("Resume");
 		PlayerLoop.Frame();
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Shown("PauseMenuBackGround"));
+	}
 
+	[Fact]
+	public void PauseMenuResumesRestartsAndExits()
+	{
+		LoadPausable<duraklat>();
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
+		PauseAndResume();
 		Pause();
 		Scenes.Click("Restart");
 		Assert.Equal("LoadLevel pausable", PlayerLoop.Printed[^1]);
@@ -62,12 +66,7 @@ public class PauseTests : Game
 	public void OtherPauseMenuResumesAndGoesToTheMainMenu()
 	{
 		LoadPausable<duraklat1>();
-		Pause();
-		Scenes.Click("Resume");
-		PlayerLoop.Frame();
-		Assert.Equal(1, Time.timeScale);
-		Assert.False(Shown("PauseMenuBackGround"));
-
+		PauseAndResume();
 		Pause();
 		Hit("crash");
 		Scenes.Click("AnaMenu");

@@ -56,12 +56,8 @@ public class ScriptTests : Game
 	public void HornHoversAndHonks()
 	{
 		korna horn = Scenes.Script<korna>(new GameObject("horn"));
-		horn.gameObject.AddComponent<GUITexture>();
 		horn.gameObject.AddComponent<AudioSource>();
-		horn.gameObject.SendMessage("OnMouseEnter");
-		Assert.Equal("ExitHover", horn.guiTexture.texture.name);
-		horn.gameObject.SendMessage("OnMouseExit");
-		Assert.Equal("ExitNormal", horn.guiTexture.texture.name);
+		Hover(horn);
 		horn.gameObject.SendMessage("OnMouseDown");
 		Assert.Equal(new[] { "Sound az" }, PlayerLoop.Printed);
 	}
@@ -121,14 +117,20 @@ public class ScriptTests : Game
 		Assert.True(Shown("close"));
 	}
 
+	/// <summary>The pointer over the button's GUITexture and off it again.</summary>
+	static void Hover(MonoBehaviour button)
+	{
+		button.gameObject.AddComponent<GUITexture>();
+		button.gameObject.SendMessage("OnMouseEnter");
+		Assert.Equal("ExitHover", button.guiTexture.texture.name);
+		button.gameObject.SendMessage("OnMouseExit");
+		Assert.Equal("ExitNormal", button.guiTexture.texture.name);
+	}
+
 	static void Link<T>(string url) where T : MonoBehaviour, new()
 	{
 		T link = Scenes.Script<T>(new GameObject(typeof(T).Name));
-		link.gameObject.AddComponent<GUITexture>();
-		link.gameObject.SendMessage("OnMouseEnter");
-		Assert.Equal("ExitHover", link.guiTexture.texture.name);
-		link.gameObject.SendMessage("OnMouseExit");
-		Assert.Equal("ExitNormal", link.guiTexture.texture.name);
+		Hover(link);
 		link.gameObject.SendMessage("OnMouseDown");
 		Assert.Equal("OpenURL " + url, PlayerLoop.Printed[^1]);
 	}
