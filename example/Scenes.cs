@@ -111,7 +111,11 @@ public static class Scenes
 	/// runs the frame that takes the click.</summary>
 	public static void Click(string skin)
 	{
-		Rect rect = PlayerLoop.Drawn.First(drawing => drawing.Name == skin && drawing.Rect.width > 0).Rect;
+		Click(PlayerLoop.Drawn.First(drawing => drawing.Name == skin && drawing.Rect.width > 0).Rect);
+	}
+
+	public static void Click(Rect rect)
+	{
 		PlayerLoop.Click(rect.x + rect.width / 2, rect.y + rect.height / 2);
 		PlayerLoop.Frame();
 	}

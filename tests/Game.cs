@@ -38,12 +38,6 @@ public abstract class Game
 		return PlayerLoop.Drawn.First(drawing => drawing.Name == name).Text;
 	}
 
-	protected static void ClickAt(Rect rect, int button = 0)
-	{
-		PlayerLoop.Click(rect.x + rect.width / 2, rect.y + rect.height / 2, button);
-		PlayerLoop.Frame();
-	}
-
 	/// <summary>The car in the bay's trigger with its four wheels on the bay's Park floor.</summary>
 	protected static void Park()
 	{

@@ -46,9 +46,9 @@ public class ScriptTests : Game
 		car.gameObject.AddComponent<Renderer>();
 		Scenes.Script<CarChangeColor>(new GameObject("colours")).car = car;
 		PlayerLoop.Frame();
-		ClickAt(PlayerLoop.Drawn[2].Rect);
+		Scenes.Click(PlayerLoop.Drawn[2].Rect);
 		Assert.Equal("blueMat", car.renderer.material.name);
-		ClickAt(PlayerLoop.Drawn[0].Rect);
+		Scenes.Click(PlayerLoop.Drawn[0].Rect);
 		Assert.Equal("redMat", car.renderer.material.name);
 	}
 

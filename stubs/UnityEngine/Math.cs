@@ -34,8 +34,6 @@ namespace UnityEngine
 				return length < 1e-6f ? zero : this * (1 / length);
 			}
 		}
-
-		public override string ToString() { return string.Format("({0:0.0}, {1:0.0}, {2:0.0})", x, y, z); }
 	}
 
 	public struct Quaternion
@@ -56,9 +54,9 @@ namespace UnityEngine
 		public static Quaternion LookRotation(Vector3 forward)
 		{
 			Vector3 f = forward.normalized;
-			Vector3 r = Vector3.Cross(new Vector3(0, 1, 0), f).normalized;
 			if (f.x == 0 && f.y == 0 && f.z == 0)
 				return identity;
+			Vector3 r = Vector3.Cross(new Vector3(0, 1, 0), f).normalized;
 			if (r.x == 0 && r.y == 0 && r.z == 0)
 				r = new Vector3(1, 0, 0);
 			Vector3 u = Vector3.Cross(f, r);
