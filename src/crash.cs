@@ -88,6 +88,7 @@ public class crash : MonoBehaviour
 				audio.clip= ButtonClcik;
 				audio.Play();
 				dead = false;
+				zaman.CoinScore = 0;
 				zaman.isFinished = false;
 				Time.timeScale = 1;
 				
@@ -99,6 +100,7 @@ public class crash : MonoBehaviour
 				audio.clip= ButtonClcik;
 				audio.Play();
 				dead = false;
+				zaman.CoinScore = 0;
 				zaman.isFinished = false;
 				Time.timeScale = 1;
 				

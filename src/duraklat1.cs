@@ -84,6 +84,7 @@ if (Pause == true)
 			Application.LoadLevel("menupu3");
 			PauseMenuBackGround.active = false;
 			crash.dead = false;
+			zaman.CoinScore = 0;
 		}
 		
 	}

@@ -63,6 +63,7 @@ public class pausemenu : MonoBehaviour {
 					Time.timeScale = 1;
 					Pause = false;
 					crash.dead=false;
+					zaman.CoinScore=0;
 					Application.LoadLevel("menupu3");
 			
 				}

@@ -53,6 +53,16 @@ public abstract class Game
 		PlayerLoop.Frames(17);
 	}
 
+	/// <summary>Clicks Play on the main menu shown, and sees the new run start with no coins.</summary>
+	protected static void PlayStartsWithNoCoins()
+	{
+		Scenes.Click("PlaySkin");
+		PlayerLoop.Frame();
+		Assert.Equal("level1new", Application.loadedLevelName);
+		Assert.Equal(0, zaman.CoinScore);
+		Assert.Equal("0", Text("CoinScoreT2"));
+	}
+
 	protected static void Hit(string tag)
 	{
 		Scenes.Car.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = new GameObject("obstacle") { tag = tag } });

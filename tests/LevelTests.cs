@@ -185,6 +185,7 @@ public class LevelTests : Game
 	public void CrashMenuButtonLoadsTheLevelMenu()
 	{
 		Load("level1new");
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Hit("crash");
 		PlayerLoop.Frame();
 		Scenes.Click("MenuIcon");
@@ -192,21 +193,22 @@ public class LevelTests : Game
 
 		Assert.Equal("levelMenu", Application.loadedLevelName);
 		Assert.False(crash.dead);
+		Load("menupu3");
+		PlayStartsWithNoCoins();
 	}
 
 	[Fact]
 	public void AfterACrashExitThenPlayStartsTheLevelAlive()
 	{
 		Load("level1new");
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Hit("crash");
 		PlayerLoop.Frame();
 		Scenes.Click("exit");
 		PlayerLoop.Frame();
 		Assert.Equal("menupu3", Application.loadedLevelName);
-		Scenes.Click("PlaySkin");
-		PlayerLoop.Frame();
+		PlayStartsWithNoCoins();
 
-		Assert.Equal("level1new", Application.loadedLevelName);
 		Assert.False(Shown("CrashDeisgn") || Shown("SkinCrash"));
 		Assert.Equal(1, Time.timeScale);
 	}

@@ -67,12 +67,14 @@ public class PauseTests : Game
 	{
 		LoadPausable<duraklat1>();
 		PauseAndResume();
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Pause();
 		Hit("crash");
 		Scenes.Click("AnaMenu");
 		PlayerLoop.Frame();
 		Assert.Equal("menupu3", Application.loadedLevelName);
 		Assert.False(crash.dead);
+		PlayStartsWithNoCoins();
 	}
 
 	[Fact]
@@ -109,6 +111,7 @@ public class PauseTests : Game
 		Assert.False(crash.dead);
 		Assert.Equal(0, zaman.CoinScore);
 
+		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Hit("crash");
 		Scenes.Click("PauseSkin");
 		Scenes.Click("AnaMenu");
@@ -116,5 +119,6 @@ public class PauseTests : Game
 		Assert.Equal("menupu3", Application.loadedLevelName);
 		Assert.False(crash.dead);
 		Assert.Equal(1, Time.timeScale);
+		PlayStartsWithNoCoins();
 	}
 }

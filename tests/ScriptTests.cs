@@ -188,6 +188,8 @@ public class ScriptTests : Game
 		zaman.SonToplam = 1855;
 		PlayerLoop.Frame();
 		Assert.Equal("1855", Text("skin1"));
+		PlayerLoop.Frames(9);
+		Assert.Equal("1855", Text("skin1"));
 	}
 
 	[Fact]
