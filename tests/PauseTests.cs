@@ -78,15 +78,17 @@ public class PauseTests : Game
 	}
 
 	[Fact]
-	public void OtherPauseMenuRestartStartsWithNoCoins()
+	public void OtherPauseMenuRestartStartsAliveWithNoCoins()
 	{
 		LoadPausable<duraklat1>();
 		Scenes.Coin.SendMessage("OnTriggerEnter", Scenes.Car);
 		Pause();
+		Hit("crash");
 		Scenes.Click("Restart");
 		PlayerLoop.Frame();
 
 		Assert.Equal("pausable", Application.loadedLevelName);
+		Assert.False(crash.dead || Shown("CrashDeisgn"));
 		Assert.Equal("0", Text("CoinScoreT2"));
 		Assert.Equal(0, zaman.CoinScore);
 	}
