@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class finalmenu : MonoBehaviour
@@ -57,8 +56,7 @@ public class finalmenu : MonoBehaviour
 		if (GUI.Button(new Rect(365f, 340f, 120f, 50f), string.Empty))
 		{
 			// Escaping keeps any ? or & in gamelink inside the u parameter.
-			string text = RuntimeServices.op_Addition("https://www.facebook.com/sharer/sharer.php?u=", WWW.EscapeURL(gamelink));
-			Application.OpenURL(text);
+			Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=" + WWW.EscapeURL(gamelink));
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class highscore : MonoBehaviour
@@ -16,7 +15,7 @@ public class highscore : MonoBehaviour
 	{
 		GUI.skin = skin1;
 		// Adding to an empty string turns the int total into label text.
-		GUI.Label(new Rect(400f, 450f, 150f, 80f), RuntimeServices.op_Addition(string.Empty, zaman.GenelToplam));
+		GUI.Label(new Rect(400f, 450f, 150f, 80f), string.Empty + zaman.GenelToplam);
 	}
 
 	public virtual void Main()
