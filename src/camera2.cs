@@ -32,7 +32,7 @@ public class camera2 : MonoBehaviour
 		GUI.skin = custom1Skin;
 		// The height divisions are integer divisions, so the y offset is 0 below 1000 pixels. The
 		// width is about 8% of the screen.
-		bool flag2 = GUI.Toggle(new Rect((float)Screen.width / 1.09f, Screen.height / 1000, (float)Screen.width - (float)Screen.width / 1.09f, Screen.height / 9), toggleBool, string.Empty);
+		bool flag2 = GUI.Toggle(new Rect(Screen.width / 1.09f, Screen.height / 1000, Screen.width - Screen.width / 1.09f, Screen.height / 9), toggleBool, string.Empty);
 		// Cameras switch only when the toggle changes.
 		if (flag2 != toggleBool)
 		{

@@ -18,7 +18,7 @@ public class deneme : MonoBehaviour
 	{
 		GUI.skin = test;
 		// The button is about 9% of the screen wide: 174.5 pixels at a width of 1920.
-		if (GUI.Button(new Rect(Screen.width / 15, (float)Screen.height / 1.4f, (float)Screen.width - (float)Screen.width / 1.1f, Screen.height / 4), string.Empty))
+		if (GUI.Button(new Rect(Screen.width / 15, Screen.height / 1.4f, Screen.width - Screen.width / 1.1f, Screen.height / 4), string.Empty))
 		{
 			Debug.Log("Play Button Clicked");
 		}

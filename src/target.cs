@@ -15,7 +15,7 @@ public class target : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((bool)(UnityEngine.Object)(object)aw)
+		if (aw)
 		{
 			Quaternion quaternion = Quaternion.LookRotation(aw.position - transform.position);
 			// Each frame moves deltaTime*damp of the remaining angle, so turning slows near the
