@@ -35,14 +35,13 @@ public class Level20_Unlocker : MonoBehaviour {
 	}
 
 	public virtual void  OnGUI (){
-		const  bool c = true ;
 		// Recomputed on every OnGUI call, truncated toward zero: startTime 90 at 30.7 s since load
 		// gives (int)59.3 = 59.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
 		GUI.skin = skinnext;
  
-		if (zaman.isFinished == c) {
+		if (zaman.isFinished == true) {
 			
 			// The three band checks run in order, so a later match overrides an earlier one. If no
 			// band matches, the flags keep their last values and no button may appear.
@@ -56,7 +55,7 @@ public class Level20_Unlocker : MonoBehaviour {
 
 			// Only one flag is true at a time. The rect scales with the screen: at 1920x1080 it is
 			// x 800, y about 643, width about 174.5, height 154.
-			if(lvl20_3yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+			if(lvl20_3yildiz == true && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
 				
 
 				// LoadLevel switches scenes only at the end of the frame, so the writes below
@@ -78,7 +77,7 @@ public class Level20_Unlocker : MonoBehaviour {
 
 			}
 
-			if(lvl20_2yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+			if(lvl20_2yildiz == true && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
 
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik ;
@@ -92,7 +91,7 @@ public class Level20_Unlocker : MonoBehaviour {
 
 
 			}
-			if(lvl20_1yildiz == c && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
+			if(lvl20_1yildiz == true && GUI.Button(new Rect(Screen.width/(2.40f) ,Screen.height/(1.68f),Screen.width - Screen.width/(1.10f) , Screen.height/7 )," ")){
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik ;
 				audio.Play ();

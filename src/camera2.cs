@@ -28,15 +28,14 @@ public class camera2 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.skin = custom1Skin;
 		// The height divisions are integer divisions, so the y offset is 0 below 1000 pixels. The
 		// width is about 8% of the screen.
-		bool flag2 = GUI.Toggle(new Rect(Screen.width / 1.09f, Screen.height / 1000, Screen.width - Screen.width / 1.09f, Screen.height / 9), toggleBool, string.Empty);
+		bool newToggle = GUI.Toggle(new Rect(Screen.width / 1.09f, Screen.height / 1000, Screen.width - Screen.width / 1.09f, Screen.height / 9), toggleBool, string.Empty);
 		// Cameras switch only when the toggle changes.
-		if (flag2 != toggleBool)
+		if (newToggle != toggleBool)
 		{
-			if (flag2 == flag)
+			if (newToggle)
 			{
 				Debug.Log("Toggle was enabled");
 				rearCam.camera.enabled = true;
@@ -48,7 +47,7 @@ public class camera2 : MonoBehaviour
 				rearCam.camera.enabled = false;
 				driverCamera.camera.enabled = true;
 			}
-			toggleBool = flag2;
+			toggleBool = newToggle;
 		}
 	}
 

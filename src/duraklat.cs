@@ -53,7 +53,6 @@ public class duraklat : MonoBehaviour
 	public virtual void  OnGUI()
 	{
 		
-		GUISkin currentSkin;
 		if (Pause == true)
 		{
 			PauseMenuBackGround.active = true;

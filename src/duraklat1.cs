@@ -52,7 +52,6 @@ public class duraklat1 : MonoBehaviour
 	public virtual void  OnGUI()
 	{	
 		
-		GUISkin currentSkin;		
 if (Pause == true)
 	{
 		PauseMenuBackGround.active = true;

@@ -17,10 +17,10 @@ public class target : MonoBehaviour
 	{
 		if (aw)
 		{
-			Quaternion quaternion = Quaternion.LookRotation(aw.position - transform.position);
+			Quaternion lookRotation = Quaternion.LookRotation(aw.position - transform.position);
 			// Each frame moves deltaTime*damp of the remaining angle, so turning slows near the
 			// target.
-			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * damp);
+			transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * damp);
 		}
 	}
 

@@ -102,7 +102,6 @@ public class zaman : MonoBehaviour {
 	void Update () {
 		
 
-		bool birtrue = true;
 		
 		// GetGroundHit must return true for all four wheels before their hits are read. Otherwise
 		// the collider could be null.
@@ -118,7 +117,7 @@ public class zaman : MonoBehaviour {
 				
 				// This coroutine starts again on every frame that the car sits on the bay with
 				// Finish2 set. That continues until Wait sets timeScale to 0.
-				if(Parking_Kontrol.Finish2 == birtrue)
+				if(Parking_Kontrol.Finish2 == true)
 					StartCoroutine(Wait());
 		 	}
 		}
@@ -142,7 +141,6 @@ public class zaman : MonoBehaviour {
 	
 	public	void OnGUI(){
 		
-		bool birtrue = true;
 		
 		GUI.skin = skin1;
 		// Seconds left: startTime is set to 120 in Start, so 35 s after load this gives 85. Once
@@ -176,7 +174,7 @@ public class zaman : MonoBehaviour {
 		
 		// The star ranges come from the inspector. If they overlap, more than one star texture can
 		// be switched on together.
-		if(isFinished == birtrue){
+		if(isFinished == true){
 			
 		
 			if(	Puan >= birinci )
