@@ -37,14 +37,13 @@ public class Level3_Unlocker : MonoBehaviour {
         
     }
 	void OnGUI () {
-        bool isTrue = true;
         // Seconds left, truncated toward zero. For example, startTime 120 after 45.7 s gives 74.3,
         // which becomes 74. OnGUI can run several times a frame, so this is recomputed on every
         // call.
-        ZamanYildiz =(int)(zaman.startTime+(Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz =(int)(zaman.startTime-Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-		if (zaman.isFinished == isTrue) {
+		if (zaman.isFinished == true) {
 			// The checks run in this order, so if the ranges overlap, a later match overrides an
 			// earlier one and the lowest tier wins. If nothing matches, the flags keep their last
 			// values.
@@ -71,7 +70,7 @@ public class Level3_Unlocker : MonoBehaviour {
 			// Each block sets exactly one flag, so at most one of these same-placed buttons is
 			// drawn. On a 1920x1080 screen the Rect is x 800, y about 643, width about 175 and
 			// height 154, because Screen.height/7 is integer division.
-			if(lvl3_3yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl3_3yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();
@@ -86,7 +85,7 @@ public class Level3_Unlocker : MonoBehaviour {
                 // Restores normal game speed for the menu scene.
                 Time.timeScale = 1;
 			}
-			if(lvl3_2yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl3_2yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();
@@ -98,7 +97,7 @@ public class Level3_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
 			}
-			if(lvl3_1yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl3_1yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();

@@ -36,13 +36,12 @@ public class Level4_Unlocker : MonoBehaviour {
         
     }
 	void OnGUI () {
-        bool isTrue = true;
         // Remaining seconds, cast to int and truncated toward zero. For example, a startTime of
         // 120 with 30.9 s elapsed gives 89.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-		if (zaman.isFinished == isTrue) {
+		if (zaman.isFinished == true) {
 			// The tier checks are ordered. A later match replaces an earlier one, so overlapping
 			// ranges fall to the fewer-star tier. If no range matches, the previous flags stay as
 			// they were.
@@ -69,7 +68,7 @@ public class Level4_Unlocker : MonoBehaviour {
 			// Only one flag is true at a time, so only one of these buttons, which share the same
 			// Rect, appears. The button width is Screen.width minus Screen.width/1.1, about 9% of
 			// the screen.
-			if(lvl4_3yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl4_3yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();
@@ -85,7 +84,7 @@ public class Level4_Unlocker : MonoBehaviour {
                 // effect.
                 Time.timeScale = 1;
 			}
-			if(lvl4_2yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl4_2yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();
@@ -97,7 +96,7 @@ public class Level4_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
 			}
-			if(lvl4_1yildiz==isTrue&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
+			if(lvl4_1yildiz==true&&GUI.Button(new Rect((Screen.width/2.4f),(Screen.height/1.68f),(Screen.width-Screen.width/1.1f),(Screen.height/7)),"")){
 				Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
                 GetComponent<AudioSource>().Play();

@@ -37,14 +37,13 @@ public class Level5_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool isTrue = true;
         // Seconds left, truncated toward zero. For example, 120 minus 60.4 elapsed gives 59.6,
         // which becomes 59. It is recomputed on every OnGUI call, and there can be several per
         // frame.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-        if (zaman.isFinished == isTrue)
+        if (zaman.isFinished == true)
         {
             // Order matters here. Each later matching range overwrites the flags, so with
             // overlapping ranges the fewest-star tier wins. With no match, the flags remain
@@ -73,7 +72,7 @@ public class Level5_Unlocker : MonoBehaviour {
             // Exactly one flag is ever true after a match, so at most one button is drawn at this
             // shared position. At 1280x720 the Rect is about (533, 429, 116, 102), with the height
             // from the integer 720/7.
-            if (lvl5_3yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl5_3yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -89,7 +88,7 @@ public class Level5_Unlocker : MonoBehaviour {
                 // Restores a time scale of 1 before the menu runs.
                 Time.timeScale = 1;
             }
-            if (lvl5_2yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl5_2yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -102,7 +101,7 @@ public class Level5_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
             }
-            if (lvl5_1yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl5_1yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;

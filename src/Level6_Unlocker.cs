@@ -38,13 +38,12 @@ public class Level6_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool isTrue = true;
         // Remaining seconds as an int, truncated toward zero. For example, startTime 120 after
         // 100.2 s gives 19.8, which becomes 19. It is recomputed every OnGUI call.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-        if (zaman.isFinished == isTrue)
+        if (zaman.isFinished == true)
         {
             // The checks run top to bottom. A later range match overrides an earlier one, so
             // overlaps resolve to fewer stars. If no range matches, the earlier flags persist.
@@ -71,7 +70,7 @@ public class Level6_Unlocker : MonoBehaviour {
 
             // These three buttons share one Rect, but only the one whose flag is true is drawn.
             // The height is Screen.height/7 using integer division, so 1080 gives 154.
-            if (lvl6_3yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl6_3yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -87,7 +86,7 @@ public class Level6_Unlocker : MonoBehaviour {
                 // Puts game speed back to normal for the menu scene.
                 Time.timeScale = 1;
             }
-            if (lvl6_2yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl6_2yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -100,7 +99,7 @@ public class Level6_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
             }
-            if (lvl6_1yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl6_1yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;

@@ -37,13 +37,12 @@ public class Level7_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool isTrue = true;
         // Seconds left, truncated toward zero. For example, 120 minus 15.5 elapsed gives 104.5,
         // which becomes 104. It is recalculated each OnGUI call.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-        if (zaman.isFinished == isTrue)
+        if (zaman.isFinished == true)
         {
             // Because the checks are sequential, a later matching range overwrites an earlier one,
             // so overlapping ranges give the lower tier. With no match, the flags keep their
@@ -71,7 +70,7 @@ public class Level7_Unlocker : MonoBehaviour {
 
             // Only one tier flag is set at a time, so a single button shows at this shared Rect.
             // Its width is Screen.width - Screen.width/1.1, for example about 175 px at 1920 wide.
-            if (lvl7_3yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl7_3yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -87,7 +86,7 @@ public class Level7_Unlocker : MonoBehaviour {
                 // Returns the time scale to 1 so the menu does not inherit the level's speed.
                 Time.timeScale = 1;
             }
-            if (lvl7_2yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl7_2yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -100,7 +99,7 @@ public class Level7_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
             }
-            if (lvl7_1yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl7_1yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;

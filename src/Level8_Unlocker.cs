@@ -38,14 +38,13 @@ public class Level8_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool isTrue = true;
         // Remaining seconds, truncated toward zero. For example, a startTime of 120 with 79.99 s
         // elapsed gives 40. It is recomputed on each of the possibly several OnGUI calls per
         // frame.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-        if (zaman.isFinished == isTrue)
+        if (zaman.isFinished == true)
         {
             // The order is significant. A later range match overwrites the flags, so overlapping
             // ranges award fewer stars. If nothing matches, the previous flags remain.
@@ -72,7 +71,7 @@ public class Level8_Unlocker : MonoBehaviour {
 
             // The three buttons occupy the same Rect, and only the one with its flag set is drawn.
             // At 1920x1080 that is about (800, 643, 175, 154).
-            if (lvl8_3yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl8_3yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -88,7 +87,7 @@ public class Level8_Unlocker : MonoBehaviour {
                 // Resets time scale to normal for the next scene.
                 Time.timeScale = 1;
             }
-            if (lvl8_2yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl8_2yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -101,7 +100,7 @@ public class Level8_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
             }
-            if (lvl8_1yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl8_1yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;

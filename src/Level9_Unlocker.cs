@@ -38,13 +38,12 @@ public class Level9_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool isTrue = true;
         // Seconds left as an int, truncated toward zero. For example, 120 minus 119.5 elapsed
         // gives 0.5, which becomes 0. It is recalculated on every OnGUI call.
-        ZamanYildiz = (int)(zaman.startTime + (Time.timeSinceLevelLoad) * -1);
+        ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 
         GUI.skin = skinnext;
-        if (zaman.isFinished == isTrue)
+        if (zaman.isFinished == true)
         {
             // The checks run in sequence, and a later matching range overrides an earlier one, so
             // overlapping ranges yield the lower tier. If no range matches, the previous flags
@@ -72,7 +71,7 @@ public class Level9_Unlocker : MonoBehaviour {
 
             // At most one flag is true, so only one button is drawn at this shared position. The
             // height uses integer Screen.height/7, so 720 gives 102.
-            if (lvl9_3yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl9_3yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -88,7 +87,7 @@ public class Level9_Unlocker : MonoBehaviour {
                 // Restores a time scale of 1 for the menu scene.
                 Time.timeScale = 1;
             }
-            if (lvl9_2yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl9_2yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
@@ -101,7 +100,7 @@ public class Level9_Unlocker : MonoBehaviour {
                 zaman.CoinScore = 0;
                 Time.timeScale = 1;
             }
-            if (lvl9_1yildiz == isTrue && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
+            if (lvl9_1yildiz == true && GUI.Button(new Rect((Screen.width / 2.4f), (Screen.height / 1.68f), (Screen.width - Screen.width / 1.1f), (Screen.height / 7)), ""))
             {
                 Application.LoadLevel("levelMenu");
                 GetComponent<AudioSource>().clip = ButtonClcik;
